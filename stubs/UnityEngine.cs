@@ -7,12 +7,10 @@ namespace UnityEngine {
 	public struct Vector3 {
 		public float x;
 		public float y;
-		public float z;
 
 		public Vector3 (float x, float y) {
 			this.x = x;
 			this.y = y;
-			z = 0;
 		}
 	}
 
@@ -55,12 +53,7 @@ namespace UnityEngine {
 		}
 
 		public T GetComponent<T> () where T : Component {
-			foreach (Component component in components) {
-				if (component is T found) {
-					return found;
-				}
-			}
-			return null;
+			return (T)components.Find(component => component is T);
 		}
 	}
 
