@@ -82,7 +82,7 @@ namespace UnityEngine {
 
 		// The ray goes straight into the scene at the point's x and y.
 		public Ray ScreenPointToRay (Vector3 position) {
-			return new Ray { origin = new Vector3(position.x, position.y) };
+			return new Ray { origin = position };
 		}
 	}
 
