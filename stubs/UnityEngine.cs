@@ -26,6 +26,7 @@ namespace UnityEngine {
 
 	public class AudioClip {
 		public string name;
+		public float length;
 	}
 
 	public class Material {
@@ -37,7 +38,7 @@ namespace UnityEngine {
 		public static List<GameObject> scene = new List<GameObject>();
 		public string name;
 		public Transform transform;
-		List<Component> components = new List<Component>();
+		public List<Component> components = new List<Component>();
 
 		public GameObject (string name) {
 			this.name = name;
@@ -67,6 +68,10 @@ namespace UnityEngine {
 	}
 
 	public class MonoBehaviour : Component {
+		// There is no time here, so the component goes at once.
+		public static void Destroy (Component component, float t) {
+			component.gameObject.components.Remove(component);
+		}
 	}
 
 	public class AudioSource : Component {
