@@ -48,12 +48,12 @@ public class TheControlls : MonoBehaviour {
 				if(hit.transform.name == "Drum_Snare")
 				{
 							Debug.Log("Left Mouse Down");
-						// Each play adds one more AudioSource to this object. GetComponent then
-						// returns the first AudioSource on it, so the clip and Play go to that
-						// first source.
-						gameObject.AddComponent<AudioSource>();
-						gameObject.GetComponent<AudioSource>().clip =snareDrum;
-						gameObject.GetComponent<AudioSource>().Play();
+						// Each play adds an AudioSource of its own, so no hit cuts off another,
+						// and removes it when the clip ends.
+						AudioSource source = gameObject.AddComponent<AudioSource>();
+						source.clip =snareDrum;
+						source.Play();
+						Destroy(source, snareDrum.length);
 				}
 				if(hit.transform.name == "Drum_Tom")
 				{
@@ -86,9 +86,10 @@ public class TheControlls : MonoBehaviour {
 				if(hit.transform.name == "Drum_Snare")
 				{
 							Debug.Log("Left Mouse Down");
-						gameObject.AddComponent<AudioSource>();
-						gameObject.GetComponent<AudioSource>().clip =snareDrum;
-						gameObject.GetComponent<AudioSource>().Play();
+						AudioSource source = gameObject.AddComponent<AudioSource>();
+						source.clip =snareDrum;
+						source.Play();
+						Destroy(source, snareDrum.length);
 				}
 				if(hit.transform.name == "Drum_Tom")
 				{
@@ -100,9 +101,10 @@ public class TheControlls : MonoBehaviour {
 				if (hit.transform.name == "Drum_Hanging_Tom")
 				{
 						Debug.Log("Left Mouse Down");
-						gameObject.AddComponent<AudioSource>();
-						gameObject.GetComponent<AudioSource>().clip =hangTomDrum;
-						gameObject.GetComponent<AudioSource>().Play();
+						AudioSource source = gameObject.AddComponent<AudioSource>();
+						source.clip =hangTomDrum;
+						source.Play();
+						Destroy(source, hangTomDrum.length);
 				}
 				if(hit.transform.name == "Drum_High_Hat")
 				{

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 public class Tests {
@@ -32,6 +33,15 @@ public class Tests {
 		string[] lines = output.Substring(started.Length).Split('\n', StringSplitOptions.RemoveEmptyEntries);
 		Assert.Contains("Left Mouse Down", lines);
 		Assert.Equal(new[] { "Playing " + clip }, lines.Where(line => line.StartsWith("Playing")).Distinct());
+	}
+
+	// A hit plays on a source of its own and removes it, so Start's two stay as they were.
+	[Fact]
+	public void HitsLeaveStartsSourcesAlone () {
+		Run("Mouse0 1 0\nMouse0 3 0\n");
+		AudioSource[] sources = GameObject.scene.Last(gameObject => gameObject.name == "Controlls").components.OfType<AudioSource>().ToArray();
+		Assert.Equal(2, sources.Length);
+		Assert.Equal("snare", sources[0].clip.name);
 	}
 
 	[Theory]
