@@ -30,7 +30,6 @@ namespace UnityEngine {
 	}
 
 	public class Material {
-		public string name;
 	}
 
 	public class GameObject {
